@@ -10,16 +10,6 @@ using GenjiDotNet;
 
 namespace NetFrameworkSample
 {
-    /// <summary>
-    /// Win32 returns the same id for the same string in every process, so devChangeMsg identifies
-    /// the notification WndProc watches for.
-    /// </summary>
-    class WinAPI
-    {
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        public static extern uint RegisterWindowMessage(string lpString);
-    }
-
     public partial class Form1 : Form
     {
         private GenjiDotNet.API api = new GenjiDotNet.API();
