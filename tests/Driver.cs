@@ -21,10 +21,32 @@ namespace Security.Tests
 
         protected readonly string Key = Path.Combine(Path.GetTempPath(), "key-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>
+        /// Mono's X11 driver gives its hidden parent window to the thread that first uses it, and
+        /// 002's Main posts the quit of its Application.Exit there: a thread of its own keeps that
+        /// quit from the tests' message loops.
+        /// </summary>
+        static Driver()
+        {
+            var first = new Thread(() => new Form().Dispose());
+            first.Start();
+            first.Join();
+        }
+
         protected Driver()
         {
             Directory.CreateDirectory(Key);
             Environment.SetEnvironmentVariable("SECURITY_KEY_DIR", Key);
+            Settle();
+        }
+
+        /// <summary>
+        /// Genji.dll looks for plugs every 100 ms once 002 registered its port: lets it see a
+        /// change before a form listens, so that no stray notice comes.
+        /// </summary>
+        protected static void Settle()
+        {
+            Thread.Sleep(300);
         }
 
         public void Dispose()
@@ -35,6 +57,7 @@ namespace Security.Tests
         protected void Unplug()
         {
             if (Directory.Exists(Key)) Directory.Delete(Key, true);
+            Settle();
         }
 
         protected static Type ProgramType(string program, string name)
