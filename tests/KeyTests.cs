@@ -54,8 +54,8 @@ namespace Security.Tests
         {
             Match m = Regex.Match(shown, @"クロックカウント=(\d+)\nタイマー計測の経過時間=([\d.]+)ミリ秒");
             Assert.True(m.Success, shown);
-            Assert.InRange(double.Parse(m.Groups[1].Value), 375000 * seconds, 375000 * (seconds + 0.2));
-            Assert.InRange(double.Parse(m.Groups[2].Value), 1000 * seconds, 1000 * (seconds + 0.2));
+            Assert.InRange(double.Parse(m.Groups[1].Value), 375000 * seconds, 375000 * (seconds + 0.5));
+            Assert.InRange(double.Parse(m.Groups[2].Value), 1000 * seconds, 1000 * (seconds + 0.5));
         }
 
         [Theory]

@@ -30,8 +30,8 @@ namespace Security.Tests
                     form.Close();
                 };
                 timer.Start();
-                var main = ProgramType(program, "Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-                string box = Boxes(() => main.Invoke(null, null), 0).SingleOrDefault();
+                MethodInfo entry = ProgramType(program, "Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+                string box = Boxes(() => entry.Invoke(null, null), 0).SingleOrDefault();
                 seen = seen ?? box;
                 timer.Dispose();
             });
