@@ -83,7 +83,7 @@ namespace Security.Tests
                 ToolStripItem status = Find<StatusStrip>(form, "statusStrip1").Items[0];
                 Click(form, "ELTimerBtn", 0);
                 Pump(() => button.Text == "10秒");
-                Pump(() => status.Text != "", 15);
+                Pump(() => button.Text == "タイマー", 15);
                 Assert.StartsWith("20秒(20000ミリ秒)スリープしている間", status.Text);
                 AssertMeasured(status.Text, 20);
                 Assert.Equal("タイマー", button.Text);
