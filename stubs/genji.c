@@ -255,10 +255,6 @@ static int rsa(enum rsa_op op, short dng, short nr, const unsigned char *in, sho
             ok = EVP_DigestVerifyInit(md, NULL, EVP_sha256(), NULL, pair) == 1
                 && EVP_DigestVerify(md, out, *outlen, in, inlen) == 1;
         EVP_MD_CTX_free(md);
-        if (op == VERIFY) {
-            EVP_PKEY_free(pair);
-            return ok ? 1 : ERR_VERIFY;
-        }
     } else {
         EVP_PKEY_CTX *ctx = EVP_PKEY_CTX_new(pair, NULL);
         ok = (op == ENCRYPT ? EVP_PKEY_encrypt_init(ctx) : EVP_PKEY_decrypt_init(ctx)) == 1
@@ -268,6 +264,8 @@ static int rsa(enum rsa_op op, short dng, short nr, const unsigned char *in, sho
         EVP_PKEY_CTX_free(ctx);
     }
     EVP_PKEY_free(pair);
+    if (op == VERIFY)
+        return ok ? 1 : ERR_VERIFY;
     if (!ok)
         return ERR_CRYPTO;
     if (n > (size_t)*outlen)
