@@ -120,11 +120,13 @@ namespace NetCoreSample
     {
       dataForm df = new dataForm(api);    
       df.ShowDialog();       
+      df.Dispose();
     }
     private void RSAEncrypt_Click(object sender, EventArgs e)
     {
       RSAForm rsaf = new RSAForm(api);
       rsaf.ShowDialog();
+      rsaf.Dispose();
     }
     /// <summary>
     /// Data２の書込みロック
@@ -340,6 +342,7 @@ namespace NetCoreSample
     {
      SigForm sigf = new SigForm(api);
       sigf.ShowDialog();
+      sigf.Dispose();
 
     }
    // スリープタイマー表示欄クリック押下時は、値を消す

@@ -193,12 +193,14 @@ namespace NetFrameworkSample
             // The dialog shares this form's API instance and calls Init and Release itself.
             dataForm dlg = new dataForm(this.api);
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         private void RSAEncrypt_Click(object sender, EventArgs e)
         {
             RSAForm dlg = new RSAForm(this.api);
             dlg.ShowDialog();
+            dlg.Dispose();
 
         }
 
@@ -206,6 +208,7 @@ namespace NetFrameworkSample
         {
             SigForm dlg = new SigForm(this.api);
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         protected override void WndProc(ref Message m)

@@ -97,12 +97,14 @@ namespace NetCoreSample
         {
             dataForm form = new dataForm(api);
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void RSAEncrypt_Click(object sender, EventArgs e)
         {
             RSAForm form = new RSAForm(api);
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void WriteLock_Click(object sender, EventArgs e)
@@ -242,6 +244,7 @@ namespace NetCoreSample
         {
             SigForm form = new SigForm(api);
             form.ShowDialog();
+            form.Dispose();
         }
 
         protected override void WndProc(ref System.Windows.Forms.Message m)
