@@ -61,11 +61,15 @@ namespace Security.Tests
         [Theory]
         [InlineData("NetCoreSample")]
         [InlineData("NetFrameworkSample")]
-        public void TimerMeasuresFiveSeconds(string program)
+        public void TimerAsksForTheKeyThenMeasuresFiveSeconds(string program)
         {
+            Unplug();
             WithForm1(program, form =>
             {
                 Button timer = Find<Button>(form, "Timer");
+                Assert.Equal(new[] { "Genjiを接続してください" }, Click(form, "Timer"));
+                Pump(() => timer.Enabled, 5);
+                Directory.CreateDirectory(Key);
                 string shown = Assert.Single(Click(form, "Timer"));
                 Assert.StartsWith("5秒(5000ミリ秒)スリープしている間", shown);
                 AssertMeasured(shown, 5);

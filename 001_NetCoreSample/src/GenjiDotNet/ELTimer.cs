@@ -51,13 +51,18 @@ namespace GenjiDotNet
             short err;
             
             // Reads the count before stopping; Count and Millsec return this value.
-            if ((err = api.GetTimer(_UserCode, ref _dwCount, 1)) != 1) {
+            if ((err = api.GetTimer(_UserCode, ref _dwCount, _DngNr)) != 1) {
                 throw new APIException("ELTimer::Stop::Dongle_GetTimer", err);
             }
 
             if ((err = api.StopTimer(_UserCode, _DngNr)) != 1) {
                 throw new APIException("ELTimer::Stop::Dongle_StopTimer", err);
             }
+
+            // The constructor's Init is released here once stopped, not by the finalizer at some
+            // later time.
+            api.Release();
+            System.GC.SuppressFinalize(this);
         }
 
         public uint Count()

@@ -69,14 +69,19 @@ namespace NetCoreSample
                 Thread.Sleep(5000);
                 timer.Stop();
                 MessageBox.Show("5秒(5000ミリ秒)スリープしている間のクロックカウント=" + timer.Count().ToString() + "\nタイマー計測の経過時間=" + timer.Millsec().ToString() + "ミリ秒");
-                // Re-enables the button that Timer_Click disabled.
-                Timer.Enabled = true;
             }
-            catch (APIException) {
+            catch (APIException ex) {
+                if (ex.Message == "Count" && ex.errorNo == 0) {
+                    MessageBox.Show("Genjiを接続してください");
+                }
+                else {
+                    MessageBox.Show(ex.Message + ";" + ex.errorNo.ToString());
+                }
             }
             catch (Exception) {
             }
-            
+            // Re-enables the button that Timer_Click disabled, on the UI thread that owns it.
+            Invoke(new Action(() => Timer.Enabled = true));
             api.Release();
         }
 
