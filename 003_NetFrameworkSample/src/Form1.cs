@@ -127,18 +127,20 @@ namespace NetFrameworkSample
 
                 // クロックカウント数取得 と ミリ秒時間取得
                 MessageBox.Show("5秒(5000ミリ秒)スリープしている間のクロックカウント=" + el.Count().ToString() + "\nタイマー計測の経過時間=" + el.Millsec().ToString() + "ミリ秒");
-
-                // Re-enabled only on success; any exception is swallowed and leaves the button
-                // disabled.
-                Timer.Enabled = true;
             }
-            catch (GenjiDotNet.APIException)
+            catch (GenjiDotNet.APIException ex)
             {
+                if (ex.Message == "Count" && ex.errorNo == 0)
+                    MessageBox.Show("Genjiを接続してください");
+                else
+                    MessageBox.Show(ex.Message + ";" + ex.errorNo.ToString());
             }
             catch (Exception)
             {
             }
 
+            // Re-enabled after success or failure, on the UI thread that owns the button.
+            this.Invoke(new Action(() => Timer.Enabled = true));
             this.api.Release();
         }
 

@@ -66,6 +66,7 @@ namespace NetFrameworkSample
                 // 39 of them reach 117.
                 if (data.Length > 117){
                     MessageBox.Show("データが長すぎます");
+                    this.api.Release();
                     return;
                 }
 
@@ -120,6 +121,7 @@ namespace NetFrameworkSample
                 if (CipherText.Text.Trim().Length == 0)
                 {
                     MessageBox.Show("暗号化文字列が空です", "復号化");
+                    this.api.Release();
                     return;
                 }
                 byte[] cipher = Util.StringToByteArray(CipherText.Text.Trim());
@@ -130,7 +132,7 @@ namespace NetFrameworkSample
 
                 labelLength.Text = "";
                 CipherText.Text = "";
-                PlainText.Text = Encoding.UTF8.GetString(plain);
+                PlainText.Text = Encoding.UTF8.GetString(plain, 0, plainSize);
             }
             catch (GenjiDotNet.APIException ex)
             {

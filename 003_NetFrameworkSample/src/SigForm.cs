@@ -29,6 +29,7 @@ namespace NetFrameworkSample
                 if (DataText.Text.Trim().Length == 0)
                 {
                     MessageBox.Show("テキストが空です");
+                    api.Release();
                     return;
                 }
 
