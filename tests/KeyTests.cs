@@ -85,9 +85,15 @@ namespace Security.Tests
             {
                 Button button = Find<Button>(form, "ELTimerBtn");
                 ToolStripItem status = Find<StatusStrip>(form, "statusStrip1").Items[0];
-                Click(form, "ELTimerBtn", 0);
-                Pump(() => button.Text == "10秒");
-                Pump(() => button.Text == "タイマー", 15);
+                // As under a debugger: the run's thread may touch the button only through the form.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Click(form, "ELTimerBtn", 0);
+                    Pump(() => button.Text == "10秒");
+                    Pump(() => button.Text == "タイマー", 15);
+                }
+                finally { Control.CheckForIllegalCrossThreadCalls = false; }
                 Assert.StartsWith("20秒(20000ミリ秒)スリープしている間", status.Text);
                 AssertMeasured(status.Text, 20);
                 Assert.Equal("タイマー", button.Text);

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -28,6 +30,21 @@ namespace Security.Tests
                 Assert.Empty(Boxes(form.Close, 0));
             }
             Assert.True(thread.Join(5000));
+        }
+
+        [Fact]
+        public void TakenPortIsToldAndTheFormStillCloses()
+        {
+            using (var taken = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                taken.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                taken.Bind(new IPEndPoint(IPAddress.Loopback, 10005));
+                var form = (Form)Activator.CreateInstance(ProgramType("NetCoreSample2", "Form1"));
+                Assert.EndsWith("|デバイス抜差", Assert.Single(Boxes(form.Show)));
+                var thread = (Thread)form.GetType().GetField("myThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.True(thread.Join(5000));
+                form.Close();
+            }
         }
 
         /// <summary>Windows broadcasts the registered message; here it is posted to the form.</summary>

@@ -67,7 +67,7 @@ namespace NetCoreSample
       {
         api.Init();
         api.Count();
-        toolStripStatusLabel1.Text = "";
+        Invoke(new Action(() => toolStripStatusLabel1.Text = ""));
         GenjiDotNet.ELTimer timer = new GenjiDotNet.ELTimer(1234,1);
         timer.Start();
         // Twenty one-second sleeps, counting the button down from 19 to 0, give the 20-second span
@@ -75,21 +75,29 @@ namespace NetCoreSample
         for (int i=19; i >= 0; i--)
         {
           System.Threading.Thread.Sleep(1000);
-          ELTimerBtn.Text = i.ToString() + "秒";
+          Invoke(new Action(() => ELTimerBtn.Text = i.ToString() + "秒"));
         }
         timer.Stop();
-        toolStripStatusLabel1.Text = "20秒(20000ミリ秒)スリープしている間のクロックカウント=" + timer.Count().ToString()
-                                   + "\nタイマー計測の経過時間=" + timer.Millsec().ToString() + "ミリ秒";
-        ELTimerBtn.Text = "タイマー";     
+        Invoke(new Action(() => toolStripStatusLabel1.Text = "20秒(20000ミリ秒)スリープしている間のクロックカウント=" + timer.Count().ToString()
+                                   + "\nタイマー計測の経過時間=" + timer.Millsec().ToString() + "ミリ秒"));
       }
-      catch(GenjiDotNet.APIException) 
+      catch(GenjiDotNet.APIException ex) 
       {
+        if (ex.Message == "Count" && ex.errorNo == 0)
+        {
+          MessageBox.Show("Genjiが見つかりません");
+        }
+        else
+        {
+          MessageBox.Show(ex.Message + ":" + ex.errorNo.ToString());
+        }
       }
       catch(Exception)
       {
       }
-      // Both catches swallow every exception, so Release is always reached and a failure shows no
-      // message.
+      // After success or failure, the button shows its name again and takes clicks, on the UI
+      // thread that owns it. Release is always reached.
+      Invoke(new Action(() => { ELTimerBtn.Text = "タイマー"; ELTimerBtn.Enabled = true; }));
       api.Release();
     }
 
@@ -106,7 +114,8 @@ namespace NetCoreSample
           return;
         }
         // The 20-second wait runs on a thread-pool thread, so the UI thread keeps handling input
-        // meanwhile.
+        // meanwhile. The button is disabled until it ends, so runs cannot overlap.
+        ELTimerBtn.Enabled = false;
         ThreadPool.QueueUserWorkItem(SleepTimerFunc);
       }
       catch (Exception ex)
@@ -360,7 +369,16 @@ namespace NetCoreSample
 
       // The socket listens on loopback only, on port 10005. The same port is then registered with
       // the library, which sends plug and unplug notices there.
-      frm1Obj.udp = new UdpClient(iPEndPoint);
+      try
+      {
+        frm1Obj.udp = new UdpClient(iPEndPoint);
+      }
+      catch (SocketException e)
+      {
+        // The port is taken, by another program or a second instance: no notices come here.
+        MessageBox.Show(e.Message, "デバイス抜差");
+        return;
+      }
 
       // DevChangeメッセージの受信 
       // Genji.dllからの送信要求ポートを設定して受信する
