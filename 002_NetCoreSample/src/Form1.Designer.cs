@@ -34,7 +34,7 @@ namespace NetCoreSample
             Data = new Button();
             RSAEncrypt = new Button();
             LEDON = new Button();
-            LEFOFF = new Button();
+            LEDOFF = new Button();
             LEDBLINK = new Button();
             Rand = new Button();
             Signature = new Button();
@@ -95,15 +95,15 @@ namespace NetCoreSample
             LEDON.UseVisualStyleBackColor = true;
             LEDON.Click += LEDON_Click;
             // 
-            // LEFOFF
+            // LEDOFF
             // 
-            LEFOFF.Location = new Point(287, 34);
-            LEFOFF.Name = "LEFOFF";
-            LEFOFF.Size = new Size(234, 49);
-            LEFOFF.TabIndex = 1;
-            LEFOFF.Text = "LED消灯";
-            LEFOFF.UseVisualStyleBackColor = true;
-            LEFOFF.Click += LEFOFF_Click;
+            LEDOFF.Location = new Point(287, 34);
+            LEDOFF.Name = "LEDOFF";
+            LEDOFF.Size = new Size(234, 49);
+            LEDOFF.TabIndex = 1;
+            LEDOFF.Text = "LED消灯";
+            LEDOFF.UseVisualStyleBackColor = true;
+            LEDOFF.Click += LEDOFF_Click;
             // 
             // LEDBLINK
             // 
@@ -173,7 +173,7 @@ namespace NetCoreSample
             Controls.Add(Signature);
             Controls.Add(Rand);
             Controls.Add(LEDBLINK);
-            Controls.Add(LEFOFF);
+            Controls.Add(LEDOFF);
             Controls.Add(LEDON);
             Controls.Add(RSAEncrypt);
             Controls.Add(Data);
@@ -198,7 +198,7 @@ namespace NetCoreSample
         private Button Data;
         private Button RSAEncrypt;
         private Button LEDON;
-        private Button LEFOFF;
+        private Button LEDOFF;
         private Button LEDBLINK;
         private Button Rand;
         private Button Signature;

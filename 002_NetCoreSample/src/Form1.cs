@@ -229,7 +229,7 @@ namespace NetCoreSample
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void LEFOFF_Click(object sender, EventArgs e)
+    private void LEDOFF_Click(object sender, EventArgs e)
     {
       try
       {

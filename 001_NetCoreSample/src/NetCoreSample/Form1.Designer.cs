@@ -32,7 +32,7 @@ namespace NetCoreSample
             this.Data = new System.Windows.Forms.Button();
             this.RSAEncrypt = new System.Windows.Forms.Button();
             this.LEDON = new System.Windows.Forms.Button();
-            this.LEFOFF = new System.Windows.Forms.Button();
+            this.LEDOFF = new System.Windows.Forms.Button();
             this.LEDBLINK = new System.Windows.Forms.Button();
             this.Rand = new System.Windows.Forms.Button();
             this.Signature = new System.Windows.Forms.Button();
@@ -88,15 +88,15 @@ namespace NetCoreSample
             this.LEDON.UseVisualStyleBackColor = true;
             this.LEDON.Click += new System.EventHandler(this.LEDON_Click);
             // 
-            // LEFOFF
+            // LEDOFF
             // 
-            this.LEFOFF.Location = new System.Drawing.Point(287, 34);
-            this.LEFOFF.Name = "LEFOFF";
-            this.LEFOFF.Size = new System.Drawing.Size(234, 49);
-            this.LEFOFF.TabIndex = 1;
-            this.LEFOFF.Text = "LED消灯";
-            this.LEFOFF.UseVisualStyleBackColor = true;
-            this.LEFOFF.Click += new System.EventHandler(this.LEFOFF_Click);
+            this.LEDOFF.Location = new System.Drawing.Point(287, 34);
+            this.LEDOFF.Name = "LEDOFF";
+            this.LEDOFF.Size = new System.Drawing.Size(234, 49);
+            this.LEDOFF.TabIndex = 1;
+            this.LEDOFF.Text = "LED消灯";
+            this.LEDOFF.UseVisualStyleBackColor = true;
+            this.LEDOFF.Click += new System.EventHandler(this.LEDOFF_Click);
             // 
             // LEDBLINK
             // 
@@ -136,7 +136,7 @@ namespace NetCoreSample
             this.Controls.Add(this.Signature);
             this.Controls.Add(this.Rand);
             this.Controls.Add(this.LEDBLINK);
-            this.Controls.Add(this.LEFOFF);
+            this.Controls.Add(this.LEDOFF);
             this.Controls.Add(this.LEDON);
             this.Controls.Add(this.RSAEncrypt);
             this.Controls.Add(this.Data);
@@ -161,7 +161,7 @@ namespace NetCoreSample
         private System.Windows.Forms.Button Data;
         private System.Windows.Forms.Button RSAEncrypt;
         private System.Windows.Forms.Button LEDON;
-        private System.Windows.Forms.Button LEFOFF;
+        private System.Windows.Forms.Button LEDOFF;
         private System.Windows.Forms.Button LEDBLINK;
         private System.Windows.Forms.Button Rand;
         private System.Windows.Forms.Button Signature;

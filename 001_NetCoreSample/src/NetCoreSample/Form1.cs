@@ -170,7 +170,7 @@ namespace NetCoreSample
             api.Release();
         }
 
-        private void LEFOFF_Click(object sender, EventArgs e)
+        private void LEDOFF_Click(object sender, EventArgs e)
         {
             try {
                 api.Init();
