@@ -223,9 +223,9 @@ namespace NetFrameworkSample
                     this.api.Init();
                     int num = this.api.Count();
 
-                    // WParam 0x8000 is treated as a connect; any other value is reported as
-                    // removal.
-                    if ((int)m.WParam == 0x8000)
+                    // WParam DBT_DEVICEARRIVAL is treated as a connect; any other value is
+                    // reported as removal.
+                    if ((int)m.WParam == WinAPI.DBT_DEVICEARRIVAL)
                         MessageBox.Show("接続:" + num.ToString());
                     else
                         MessageBox.Show("抜き取り:" + num.ToString());
