@@ -116,8 +116,8 @@ namespace NetCoreSample
     {
       try
       {
-        byte[] sjis2 = System.Text.Encoding.UTF8.GetBytes(textData.Text);
-        WriteData(sjis2);
+        byte[] data = System.Text.Encoding.UTF8.GetBytes(textData.Text);
+        WriteData(data);
         // This is reached only if WriteData returned, so the text stays in the box when the write
         // fails.
         textData.Text = "";
